@@ -27,14 +27,14 @@ namespace Q3.SL.Demos.Tests
             Regex.Match(code, @"namespace (\S+)").Groups[1].Value + "." + Regex.Match(code, @"class (\w+)").Groups[1].Value;
 
         public static XElement Named(XDocument view, string name) =>
-            view.Descendants().Single(e => (string)e.Attribute(X + "Name") == name);
+            Assert.Single(view.Descendants(), e => (string)e.Attribute(X + "Name") == name);
 
         // Loads src/{view}.xaml, checking that each x-named element that its code-behind uses is there.
         public static XDocument View(string view)
         {
             var doc = Xml("src/" + view + ".xaml");
             foreach (Match m in Regex.Matches(Text("src/" + view + ".xaml.cs"), @"\b(x[A-Z]\w*)\."))
-                Assert.Single(doc.Descendants(), e => (string)e.Attribute(X + "Name") == m.Groups[1].Value);
+                Named(doc, m.Groups[1].Value);
             return doc;
         }
 
