@@ -19,8 +19,7 @@ namespace Q3.SL.Demos
             string tag = (sender as RadButton).Tag.ToString();
 
             TextBlock tb = new TextBlock { Text = tag };
-            Style s = Application.Current.Resources["zSmallHeaderStyle"] as Style;
-            tb.Style = s;
+            tb.Style = Application.Current.Resources["zSmallHeaderStyle"] as Style;
             xTitleTransition.Content = tb;
 
             switch(tag)
