@@ -9,9 +9,7 @@ namespace Q3.SL.Demos.ExClasses
 
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            Color color = (Color)value;
-            SolidColorBrush brush = new SolidColorBrush(color);
-            return brush;
+            return new SolidColorBrush((Color)value);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
