@@ -16,7 +16,7 @@ namespace Q3.SL.Demos.Demos
 
         private void xProductListBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (e.AddedItems.Count == 0 || (e.AddedItems[0]) as Product == null) return;
+            if (e.AddedItems.Count == 0 || e.AddedItems[0] as Product == null) return;
             Product selectedProduct = (Product)e.AddedItems[0];
 
             RadBarcode39 barcode = new RadBarcode39();
