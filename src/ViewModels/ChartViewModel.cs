@@ -56,7 +56,7 @@ namespace Q3.SL.Demos.ViewModels
 
         private ObservableCollection<DataByte> MakePolarData()
         {
-            var _listTwo = new ObservableCollection<DataByte>();
+            var _polarList = new ObservableCollection<DataByte>();
             var rand = new Random();
 
             for (int i = 0; i < 45; i++)
@@ -66,14 +66,14 @@ namespace Q3.SL.Demos.ViewModels
                 d.Val1 = rand.NextDouble() * 50;
                 d.Val2 = i * 8;
 
-                _listTwo.Add(d);
+                _polarList.Add(d);
             }
-            return _listTwo;
+            return _polarList;
         }
 
         private ObservableCollection<DataByte> MakePolarData2()
         {
-            var _listTwo = new ObservableCollection<DataByte>();
+            var _polarList = new ObservableCollection<DataByte>();
             var rand = new Random();
 
             for (int i = 0; i < 30; i++)
@@ -83,9 +83,9 @@ namespace Q3.SL.Demos.ViewModels
                 d.Val1 = rand.NextDouble() * 40;
                 d.Val2 = i * 12;
 
-                _listTwo.Add(d);
+                _polarList.Add(d);
             }
-            return _listTwo;
+            return _polarList;
         }
     }
 }
